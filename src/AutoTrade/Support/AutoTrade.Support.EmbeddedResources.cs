@@ -1,0 +1,22 @@
+using System.IO;
+using System.IO.Compression;
+using System.Reflection;
+
+namespace AutoTrade.Support
+{
+	internal class EmbeddedResources
+	{
+		internal static readonly byte[] ResourceBytes;
+
+		static EmbeddedResources()
+		{
+			if (EmbeddedResources.ResourceBytes == null)
+			{
+				Assembly executingAssembly = Assembly.GetExecutingAssembly();
+				// The resource name is the assembly name written twice: "App" looks up "AppApp".
+				Stream manifestResourceStream = executingAssembly.GetManifestResourceStream(executingAssembly.GetName().Name + executingAssembly.GetName().Name);
+				EmbeddedResources.ResourceBytes = StreamCache.ij(manifestResourceStream);
+			}
+		}
+	}
+}
