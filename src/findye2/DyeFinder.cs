@@ -64,7 +64,7 @@ namespace findye2 {
 			if (screenPixel == null) { return; }
 			#endregion
 			#region 염색 시작 버튼 좌표 반환
-			List<Point> ptr = NativeMethods.FindPattern(screenPixel, Resources2.dye_icon);//패턴을 따른 좌표 값 반환
+			List<Point> ptr = NativeMethods.FindPoints(screenPixel, Resources2.dye_icon, 0);//패턴을 따른 좌표 값 반환
 			if (ptr.Count <= 0) { return; }//패턴을 따른 좌표 값이 없을 경우 탈출
 			Point ptrStart = new Point(ptr[0].X, ptr[0].Y + titleHeight);//화면 (0,0) 위치를 감안한 시작점 반환
 			#endregion
@@ -631,6 +631,7 @@ namespace findye2 {
 		}
 
 		private void changeInLove(int percentage) {
+			if (updating) return;//불러오는 중의 크기 변경은 저장하지 않음
 			love = percentage / 75;
 			lbLoveButton.Text = "" + love;
 			Settings.Default.love = love;
@@ -662,6 +663,7 @@ namespace findye2 {
 			memory_area.Width = e.X;
 		}
 		private void changeInRange(int percentage) {
+			if (updating) return;//불러오는 중의 크기 변경은 저장하지 않음
 			memory = percentage / 5;
 			lbRangeButton.Text = "" + memory;
 			Settings.Default.range = memory;
@@ -686,6 +688,7 @@ namespace findye2 {
 		}
 
 		private void changeInSpeed(int percentage) {
+			if (updating) return;//불러오는 중의 크기 변경은 저장하지 않음
 			speed = percentage / 20;
 			lbSpeedButton.Text = "" + speed;
 			Settings.Default.speed = speed;
@@ -733,8 +736,8 @@ namespace findye2 {
 		private void lv_DoubleClick(object sender, EventArgs e) {
 			if (listView1.SelectedItems.Count > 0) {
 				Pick pick = (Pick)listView1.SelectedItems[0].Tag;
-				NativeMethods.moveCursor(pick.Position);
-				NativeMethods.moveCursor(pick.Position);
+				NativeMethods.mouseMove(pick.Position);
+				NativeMethods.mouseMove(pick.Position);
 			}
 		}
 
@@ -742,8 +745,8 @@ namespace findye2 {
 			if (e.KeyChar == (char)Keys.Enter) {
 				if (listView1.SelectedItems.Count > 0) {
 					Pick pick = (Pick)listView1.SelectedItems[0].Tag;
-					NativeMethods.moveCursor(pick.Position);
-					NativeMethods.moveCursor(pick.Position);
+					NativeMethods.mouseMove(pick.Position);
+					NativeMethods.mouseMove(pick.Position);
 				}
 			}
 		}
@@ -814,6 +817,8 @@ namespace findye2 {
 			DialogResult dr = frmss.ShowDialog();
 			if (dr == DialogResult.OK) {
 				click_delay = (int)frmss.SelectedSpeed;
+				Settings.Default.delay = click_delay;
+				Settings.Default.Save();
 			}
 		}
 		#endregion

@@ -33,7 +33,7 @@ namespace findye2
             public int ColorIndex;
             public Color TargetColor;
             /// <summary>
-            /// Each channel difference must be strictly below this, so 0 never matches.
+            /// Each channel difference must be at most this, so 0 matches the exact colour only.
             /// </summary>
             public int Tolerance;
             public frmAutoDye Owner;

@@ -21,32 +21,32 @@ namespace findye2
 		/// </summary>
 		private void HotKeyHook_KeyPressed(object sender, KeyPressedEventArgs e)
 		{
-			Color[] colors = NativeMethods.mz();
+			Color[] colors = NativeMethods.GetColors();
 			this.colorView1.pColor.BackColor = colors[0];
 			this.colorView1.lbRGB.Text = string.Concat(new object[]
 			{
 				colors[0].R,
-				EmbeddedResources.es(670),
+				EmbeddedResources.GetString(670),
 				colors[0].G,
-				EmbeddedResources.es(670),
+				EmbeddedResources.GetString(670),
 				colors[0].B
 			});
 			this.colorView2.pColor.BackColor = colors[1];
 			this.colorView2.lbRGB.Text = string.Concat(new object[]
 			{
 				colors[1].R,
-				EmbeddedResources.es(670),
+				EmbeddedResources.GetString(670),
 				colors[1].G,
-				EmbeddedResources.es(670),
+				EmbeddedResources.GetString(670),
 				colors[1].B
 			});
 			this.colorView3.pColor.BackColor = colors[2];
 			this.colorView3.lbRGB.Text = string.Concat(new object[]
 			{
 				colors[2].R,
-				EmbeddedResources.es(670),
+				EmbeddedResources.GetString(670),
 				colors[2].G,
-				EmbeddedResources.es(670),
+				EmbeddedResources.GetString(670),
 				colors[2].B
 			});
 		}
@@ -144,48 +144,48 @@ namespace findye2
 			this.pnlColors.SuspendLayout();
 			base.SuspendLayout();
 			this.colorView1.Location = new Point(7, 7);
-			this.colorView1.Name = EmbeddedResources.es(673);
+			this.colorView1.Name = EmbeddedResources.GetString(673);
 			this.colorView1.Size = new Size(85, 40);
 			this.colorView1.TabIndex = 0;
 			this.colorView2.Location = new Point(106, 7);
-			this.colorView2.Name = EmbeddedResources.es(688);
+			this.colorView2.Name = EmbeddedResources.GetString(688);
 			this.colorView2.Size = new Size(85, 40);
 			this.colorView2.TabIndex = 1;
 			this.colorView3.Location = new Point(197, 7);
-			this.colorView3.Name = EmbeddedResources.es(703);
+			this.colorView3.Name = EmbeddedResources.GetString(703);
 			this.colorView3.Size = new Size(85, 40);
 			this.colorView3.TabIndex = 2;
 			this.chkTopMost.AutoSize = true;
 			this.chkTopMost.ForeColor = Color.White;
 			this.chkTopMost.Location = new Point(12, 108);
-			this.chkTopMost.Name = EmbeddedResources.es(718);
+			this.chkTopMost.Name = EmbeddedResources.GetString(718);
 			this.chkTopMost.Size = new Size(92, 16);
 			this.chkTopMost.TabIndex = 3;
-			this.chkTopMost.Text = EmbeddedResources.es(731);
+			this.chkTopMost.Text = EmbeddedResources.GetString(731);
 			this.chkTopMost.UseVisualStyleBackColor = true;
 			this.chkTopMost.CheckedChanged += this.chkTopMost_CheckedChanged;
 			this.lblHint.AutoSize = true;
 			this.lblHint.ForeColor = Color.WhiteSmoke;
 			this.lblHint.Location = new Point(10, 87);
-			this.lblHint.Name = EmbeddedResources.es(227);
+			this.lblHint.Name = EmbeddedResources.GetString(227);
 			this.lblHint.Size = new Size(273, 12);
 			this.lblHint.TabIndex = 4;
-			this.lblHint.Text = EmbeddedResources.es(746);
+			this.lblHint.Text = EmbeddedResources.GetString(746);
 			this.lblClose.AutoSize = true;
 			this.lblClose.Cursor = Cursors.Hand;
 			this.lblClose.ForeColor = Color.White;
 			this.lblClose.Location = new Point(292, 8);
-			this.lblClose.Name = EmbeddedResources.es(444);
+			this.lblClose.Name = EmbeddedResources.GetString(444);
 			this.lblClose.Size = new Size(13, 12);
 			this.lblClose.TabIndex = 5;
-			this.lblClose.Text = EmbeddedResources.es(571);
+			this.lblClose.Text = EmbeddedResources.GetString(571);
 			this.lblClose.Click += this.lblClose_Click;
 			this.pnlColors.BackColor = Color.WhiteSmoke;
 			this.pnlColors.Controls.Add(this.colorView1);
 			this.pnlColors.Controls.Add(this.colorView2);
 			this.pnlColors.Controls.Add(this.colorView3);
 			this.pnlColors.Location = new Point(12, 26);
-			this.pnlColors.Name = EmbeddedResources.es(431);
+			this.pnlColors.Name = EmbeddedResources.GetString(431);
 			this.pnlColors.Size = new Size(294, 55);
 			this.pnlColors.TabIndex = 6;
 			this.AutoScaleDimensions = new SizeF(7f, 12f);
@@ -197,12 +197,12 @@ namespace findye2
 			base.Controls.Add(this.lblHint);
 			base.Controls.Add(this.chkTopMost);
 			base.FormBorderStyle = FormBorderStyle.None;
-			base.Icon = (Icon)resources.GetObject(EmbeddedResources.es(574));
+			base.Icon = (Icon)resources.GetObject(EmbeddedResources.GetString(574));
 			base.MaximizeBox = false;
 			base.MinimizeBox = false;
-			base.Name = EmbeddedResources.es(805);
+			base.Name = EmbeddedResources.GetString(805);
 			base.StartPosition = FormStartPosition.CenterScreen;
-			this.Text = EmbeddedResources.es(832);
+			this.Text = EmbeddedResources.GetString(832);
 			base.FormClosing += this.frmCheckColor_FormClosing;
 			base.Load += this.frmCheckColor_Load;
 			this.pnlColors.ResumeLayout(false);

@@ -4,6 +4,10 @@ using System.Reflection;
 
 namespace AutoTrade.Support
 {
+	/// <summary>
+	/// The string table is hidden and is not shipped or decoded here: GetString returns an empty
+	/// string for every index.
+	/// </summary>
 	internal class EmbeddedResources
 	{
 		internal static readonly byte[] ResourceBytes;
@@ -17,6 +21,11 @@ namespace AutoTrade.Support
 				Stream manifestResourceStream = executingAssembly.GetManifestResourceStream(executingAssembly.GetName().Name + executingAssembly.GetName().Name);
 				EmbeddedResources.ResourceBytes = StreamCache.ij(manifestResourceStream);
 			}
+		}
+
+		internal static string GetString(int index)
+		{
+			return string.Empty;
 		}
 	}
 }
