@@ -162,6 +162,7 @@ namespace findye2.Tests
 			Assert.All(results.Cast<ListViewItem>(), item => Assert.Equal("빨강,초록,보라", item.Text));
 			Assert.Equal(ScanStart, Position(results[0]));
 			Assert.Equal(new Point(ScanStart.X + 23, ScanStart.Y), Position(results[1]));
+			Assert.Equal(new Point(1279, 1023), Cursor.Position); // the last of the four corners clicked at the end
 		}
 
 		[Fact]
