@@ -109,8 +109,7 @@ namespace findye2.Tests
 			Assert.Equal(9, Settings.Default.auto_limit_count);
 			Assert.Equal(150, Settings.Default.auto_range);
 
-			Point from = ScreenPoint(bar, 190, 9);
-			Xdo("mousemove " + from.X + " " + from.Y + " mousedown 1 mousemove " + (from.X + 80) + " " + from.Y + " mouseup 1");
+			Drag(bar, 190, 9, 80, 0);
 			Assert.Equal(200, Get<PictureBox>(form, "pnlDone").Width);
 			Assert.Equal("200", Get<Label>(form, "lblRange").Text);
 		}
@@ -178,8 +177,7 @@ namespace findye2.Tests
 		{
 			frmAutoDye form = this.OpenAutoDye(0, true, 50);
 			Point start = form.Location;
-			Point grab = ScreenPoint(form, 500, 200);
-			Xdo("mousemove " + grab.X + " " + grab.Y + " mousedown 1 mousemove " + (grab.X - 40) + " " + (grab.Y + 20) + " mouseup 1");
+			Drag(form, 500, 200, -40, 20);
 			Assert.Equal(new Point(start.X - 40, start.Y + 20), form.Location);
 			Get<KeyboardHook>(form, "hook").Dispose();
 			RaiseClick(Get<Label>(form, "lblClose"));

@@ -32,19 +32,11 @@ namespace findye2.Tests
 			Click(Get<CheckBox>(form, "chkTopMost"));
 			Assert.True(form.TopMost);
 			Point start = form.Location;
-			Point grab = ScreenPoint(form, 200, 120);
-			Xdo("mousemove " + grab.X + " " + grab.Y + " mousedown 1 mousemove " + (grab.X + 30) + " " + (grab.Y - 20) + " mouseup 1");
+			Drag(form, 200, 120, 30, -20);
 			Assert.Equal(new Point(start.X + 30, start.Y - 20), form.Location);
 			RaiseClick(Get<Label>(form, "lblClose"));
 			Assert.True(form.IsDisposed);
-			using (KeyboardHook hook = new KeyboardHook())
-			{
-				Keys pressed = Keys.None;
-				hook.RegisterHotKey(ModifierKeys.None, Keys.Insert);
-				hook.KeyPressed += (sender, e) => pressed = e.Key;
-				Xdo("key Insert");
-				Assert.True(Until(() => pressed == Keys.Insert, 2000));
-			}
+			AssertHotkeyReleased(Keys.Insert, "Insert");
 		}
 
 		[Fact]

@@ -104,8 +104,7 @@ namespace findye2.Tests
 			Assert.Equal(new[] { 4, 20, 10 }, new[] { Settings.Default.love, Settings.Default.range, Settings.Default.speed });
 
 			Panel love = Get<Panel>(finder, "quater_bg");
-			Point from = ScreenPoint(love, 400, 9);
-			Xdo("mousemove " + from.X + " " + from.Y + " mousedown 1 mousemove " + (from.X + 150) + " " + from.Y + " mouseup 1");
+			Drag(love, 400, 9, 150, 0);
 			Assert.Equal(love.Width, Get<PictureBox>(finder, "quater_area").Width);
 			Assert.Equal("6", Get<Label>(finder, "lbLoveButton").Text);
 		}
@@ -252,19 +251,11 @@ namespace findye2.Tests
 		{
 			DyeFinder finder = this.OpenFinder(3, 12, 8);
 			Point start = finder.Location;
-			Point grab = ScreenPoint(finder, 200, 30);
-			Xdo("mousemove " + grab.X + " " + grab.Y + " mousedown 1 mousemove " + (grab.X + 50) + " " + (grab.Y + 30) + " mouseup 1");
+			Drag(finder, 200, 30, 50, 30);
 			Assert.Equal(new Point(start.X + 50, start.Y + 30), finder.Location);
 			Click(Get<Label>(finder, "lbClose"));
 			Assert.True(finder.IsDisposed);
-			using (KeyboardHook hook = new KeyboardHook())
-			{
-				Keys pressed = Keys.None;
-				hook.RegisterHotKey(ModifierKeys.None, Keys.End);
-				hook.KeyPressed += (sender, e) => pressed = e.Key;
-				Xdo("key End");
-				Assert.True(Until(() => pressed == Keys.End, 2000));
-			}
+			AssertHotkeyReleased(Keys.End, "End");
 		}
 	}
 }

@@ -99,6 +99,30 @@ namespace findye2.Tests
 			Xdo("mousemove " + point.X + " " + point.Y + " click 1");
 		}
 
+		/// <summary>
+		/// Presses the left button at (x, y) of control, moves it by (dx, dy) and lets it go.
+		/// </summary>
+		protected static void Drag(Control control, int x, int y, int dx, int dy)
+		{
+			Point from = ScreenPoint(control, x, y);
+			Xdo("mousemove " + from.X + " " + from.Y + " mousedown 1 mousemove " + (from.X + dx) + " " + (from.Y + dy) + " mouseup 1");
+		}
+
+		/// <summary>
+		/// A closed window has let its hotkey go: a new hook takes the key and hears it.
+		/// </summary>
+		protected static void AssertHotkeyReleased(Keys key, string xdotoolKey)
+		{
+			using (KeyboardHook hook = new KeyboardHook())
+			{
+				Keys pressed = Keys.None;
+				hook.RegisterHotKey(ModifierKeys.None, key);
+				hook.KeyPressed += (sender, e) => pressed = e.Key;
+				Xdo("key " + xdotoolKey);
+				Assert.True(Until(() => pressed == key, 2000));
+			}
+		}
+
 		protected static void Click(Control control)
 		{
 			ClickAt(control, control.Width / 2, control.Height / 2);
