@@ -45,10 +45,7 @@ namespace findye2.Tests
 			{
 				canvas.Controls.Add(new Panel { Bounds = spot.Item1, BackColor = spot.Item2 });
 			}
-			this.Open(canvas);
-			canvas.Bounds = bounds;
-			Pump(300);
-			return canvas;
+			return this.Open(canvas);
 		}
 
 		protected static Tuple<Rectangle, Color> Spot(int x, int y, int width, int height, Color color)
