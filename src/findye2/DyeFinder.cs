@@ -65,6 +65,7 @@ namespace findye2 {
 			#endregion
 			#region 염색 시작 버튼 좌표 반환
 			List<Point> ptr = NativeMethods.FindPoints(screenPixel, Resources2.dye_icon, 0);//패턴을 따른 좌표 값 반환
+			screenPixel.Dispose();
 			if (ptr.Count <= 0) { return; }//패턴을 따른 좌표 값이 없을 경우 탈출
 			Point ptrStart = new Point(ptr[0].X, ptr[0].Y + titleHeight);//화면 (0,0) 위치를 감안한 시작점 반환
 			#endregion
@@ -120,6 +121,7 @@ namespace findye2 {
 												screenPixel.GetPixel(Pixel4.X, Pixel4.Y),
 												screenPixel.GetPixel(Pixel5.X, Pixel5.Y),
 												screenPixel.GetPixel(Pixel6.X, Pixel6.Y), new Point(ptrStart.X + row, ptrStart.Y + column));
+					screenPixel.Dispose();
 
 					for (int i = 0; i < 6; i++) {//카운트 수
 						Color matchingColor = pick.Colors[i];
@@ -189,6 +191,7 @@ namespace findye2 {
 												screenPixel.GetPixel(Pixel4.X, Pixel4.Y),
 												screenPixel.GetPixel(Pixel5.X, Pixel5.Y),
 												screenPixel.GetPixel(Pixel6.X, Pixel6.Y), new Point(ptrStart.X + row, ptrStart.Y + column));
+					screenPixel.Dispose();
 
 					for (int i = 0; i < 6; i++) {//카운트 수
 						Color matchingColor = pick.Colors[i];
@@ -262,6 +265,7 @@ namespace findye2 {
 													screenPixel.GetPixel(Pixel4.X, Pixel4.Y),
 													screenPixel.GetPixel(Pixel5.X, Pixel5.Y),
 													screenPixel.GetPixel(Pixel6.X, Pixel6.Y), new Point(ptrStart.X + row + movedCenterX, ptrStart.Y + column + movedCenterY));
+						screenPixel.Dispose();
 
 						for (int j = 0; j < 6; j++) {//카운트 수
 							Color matchingColor = pick.Colors[j];
@@ -333,6 +337,7 @@ namespace findye2 {
 					}
 				}
 			}
+			screenPixel.Dispose();
 
 			for (int row = 0; row < list.Count(); row++) {
 				int X = list[row].X, Y = list[row].Y;
@@ -354,6 +359,7 @@ namespace findye2 {
 											screenPixel2.GetPixel(Pixel4.X, Pixel4.Y),
 											screenPixel2.GetPixel(Pixel5.X, Pixel5.Y),
 											screenPixel2.GetPixel(Pixel6.X, Pixel6.Y), new Point(ptrStart.X + X, ptrStart.Y + Y));
+				screenPixel2.Dispose();
 
 				for (int i = 0; i < 6; i++) {//카운트 수
 					Color matchingColor = pick.Colors[i];
@@ -399,6 +405,7 @@ namespace findye2 {
 					}
 				}
 			}
+			screenPixel.Dispose();
 
 			for (int row = 0; row < list.Count(); row++) {
 				int X = list[row].X, Y = list[row].Y;
@@ -420,6 +427,7 @@ namespace findye2 {
 											screenPixel2.GetPixel(Pixel4.X, Pixel4.Y),
 											screenPixel2.GetPixel(Pixel5.X, Pixel5.Y),
 											screenPixel2.GetPixel(Pixel6.X, Pixel6.Y), new Point(ptrStart.X + X, ptrStart.Y + Y));
+				screenPixel2.Dispose();
 
 				for (int i = 0; i < 6; i++) {//카운트 수
 					Color matchingColor = pick.Colors[i];
@@ -467,6 +475,7 @@ namespace findye2 {
 											screenPixel.GetPixel(Pixel4.X, Pixel4.Y),
 											screenPixel.GetPixel(Pixel5.X, Pixel5.Y),
 											screenPixel.GetPixel(Pixel6.X, Pixel6.Y), new Point(ptrStart.X + row, ptrStart.Y + column));
+				screenPixel.Dispose();
 
 				for (int i = 0; i < 6; i++) {//카운트 수
 					Color matchingColor = pick.Colors[i];
@@ -509,7 +518,7 @@ namespace findye2 {
 
 		#region 명암 퍼센테이지
 		private int GetLumiPercentage(Color c) {
-			if (Math.Abs(c.R - c.G) > 10 && Math.Abs(c.R - c.B) > 10 && Math.Abs(c.G - c.B) > 10) { return 0; }
+			if (Math.Abs(c.R - c.G) > 10 || Math.Abs(c.R - c.B) > 10 || Math.Abs(c.G - c.B) > 10) { return 0; }
 
 			int percentR = (int)(c.R / 230f * 100f);
 			if (percentR <= 0) { return 0; }
@@ -520,7 +529,7 @@ namespace findye2 {
 			return (percentR + percentG + percentB) / 3;
 		}
 		private int GetNegativeLumiPercentage(Color c) {
-			if (Math.Abs(c.R - c.G) > 10 && Math.Abs(c.R - c.B) > 10 && Math.Abs(c.G - c.B) > 10) { return 0; }
+			if (Math.Abs(c.R - c.G) > 10 || Math.Abs(c.R - c.B) > 10 || Math.Abs(c.G - c.B) > 10) { return 0; }
 
 			int percentR = (int)((255 - c.R) / 230f * 100f);
 			if (percentR <= 0) { return 0; }
@@ -682,14 +691,14 @@ namespace findye2 {
 		}
 
 		void speed_sc_MouseCaptureChanged(object sender, EventArgs e) {
-			if (speed_area.Width > memory_bg.Width) speed_area.Width = memory_bg.Width;
+			if (speed_area.Width > speed_bg.Width) speed_area.Width = speed_bg.Width;
 			if (speed_area.Width < 0) speed_area.Width = 0;
 			changeInSpeed(speed_area.Width);
 		}
 
 		private void changeInSpeed(int percentage) {
 			if (updating) return;//불러오는 중의 크기 변경은 저장하지 않음
-			speed = percentage / 20;
+			speed = Math.Max(1, percentage / 20);//0이면 탐색 간격이 없어 끝나지 않음
 			lbSpeedButton.Text = "" + speed;
 			Settings.Default.speed = speed;
 			Settings.Default.Save();
@@ -820,6 +829,7 @@ namespace findye2 {
 				Settings.Default.delay = click_delay;
 				Settings.Default.Save();
 			}
+			frmss.Dispose();
 		}
 		#endregion
 

@@ -107,6 +107,11 @@ namespace findye2.Tests
 			Drag(love, 400, 9, 150, 0);
 			Assert.Equal(love.Width, Get<PictureBox>(finder, "quater_area").Width);
 			Assert.Equal("6", Get<Label>(finder, "lbLoveButton").Text);
+
+			ClickAt(Get<Panel>(finder, "speed_bg"), 5, 9); // speed 0 would never end a scan
+			Assert.Equal("1", Get<Label>(finder, "lbSpeedButton").Text);
+			Settings.Default.Reload();
+			Assert.Equal(1, Settings.Default.speed);
 		}
 
 		private decimal ChooseDelay(DyeFinder finder, bool ok, decimal delay)
@@ -179,12 +184,16 @@ namespace findye2.Tests
 		public void WhiteAndBlackModesListPointsByLightness()
 		{
 			DyeFinder finder = this.OpenFinder(2, 12, 23);
-			// White shares 104 and 86, black 102 and 93; the threshold is 82 - range = 70.
-			this.ShowDyeWindow(new[] { Color.FromArgb(240, 240, 240), Color.FromArgb(200, 200, 200), Color.FromArgb(20, 20, 20), Color.FromArgb(40, 40, 40), Color.FromArgb(150, 150, 150), Back },
-				Spot(100, 154, 2, 2, Color.FromArgb(240, 240, 240)), Spot(150, 154, 2, 2, Color.FromArgb(20, 20, 20)));
+			// White shares 104 and 86, black 102 and 93; the threshold is 82 - range = 70. The last is light
+			// (then dark) in two channels and far off in the third, so no grey.
+			Color[] preview = { Color.FromArgb(240, 240, 240), Color.FromArgb(200, 200, 200), Color.FromArgb(20, 20, 20), Color.FromArgb(40, 40, 40), Color.FromArgb(150, 150, 150), Color.FromArgb(240, 240, 150) };
+			Tuple<Rectangle, Color>[] spots = { Spot(100, 154, 2, 2, Color.FromArgb(240, 240, 240)), Spot(150, 154, 2, 2, Color.FromArgb(20, 20, 20)) };
+			this.ShowDyeWindow(preview, spots);
 			ListView.ListViewItemCollection white = Search(finder, 3, 4);
 			Assert.All(white.Cast<ListViewItem>(), item => Assert.Equal("104%,86%", item.Text));
 			Assert.Equal(new Point(ScanStart.X + 100, ScanStart.Y + 100), Position(white[0]));
+			preview[5] = Color.FromArgb(20, 20, 120);
+			this.ShowDyeWindow(preview, spots);
 			ListView.ListViewItemCollection black = Search(finder, 4, 4);
 			Assert.All(black.Cast<ListViewItem>(), item => Assert.Equal("102%,93%", item.Text));
 			Assert.Equal(new Point(ScanStart.X + 150, ScanStart.Y + 100), Position(black[0]));
