@@ -19,7 +19,7 @@ namespace AutoTrade.Support
 				Assembly executingAssembly = Assembly.GetExecutingAssembly();
 				// The resource name is the assembly name written twice: "App" looks up "AppApp".
 				Stream manifestResourceStream = executingAssembly.GetManifestResourceStream(executingAssembly.GetName().Name + executingAssembly.GetName().Name);
-				EmbeddedResources.ResourceBytes = StreamCache.ij(manifestResourceStream);
+				EmbeddedResources.ResourceBytes = StreamCache.ReadAll(manifestResourceStream);
 			}
 		}
 

@@ -8,7 +8,7 @@ namespace AutoTrade.Support
 	/// </summary>
 	internal static class StreamCache
 	{
-		internal static byte[] ij(Stream stream)
+		internal static byte[] ReadAll(Stream stream)
 		{
 			if (stream == null)
 			{
