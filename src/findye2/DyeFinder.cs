@@ -600,7 +600,7 @@ namespace findye2 {
 		private void insertColorRow(Color color, string name, bool isChecked) {
 			var item = lv.Items.Add(name + ": (R:" + color.R + ", G:" + color.G + ", B:" + color.B + ")");
 			item.BackColor = color;
-			item.Tag = (string)name;
+			item.Tag = name;
 			item.Checked = isChecked;
 			if (color.GetBrightness() < 0.5) {
 				item.ForeColor = Color.White;

@@ -11,7 +11,7 @@ namespace findye2
 		public frmCheckColor()
 		{
 			this.InitializeComponent();
-			this.hotKeyHook.RegisterHotKey(0, Keys.Insert);
+			this.hotKeyHook.RegisterHotKey(findye2.ModifierKeys.None, Keys.Insert);
 			this.hotKeyHook.KeyPressed += this.HotKeyHook_KeyPressed;
 		}
 
@@ -23,32 +23,11 @@ namespace findye2
 		{
 			Color[] colors = NativeMethods.GetColors();
 			this.colorView1.pColor.BackColor = colors[0];
-			this.colorView1.lbRGB.Text = string.Concat(new object[]
-			{
-				colors[0].R,
-				EmbeddedResources.GetString(670),
-				colors[0].G,
-				EmbeddedResources.GetString(670),
-				colors[0].B
-			});
+			this.colorView1.lbRGB.Text = colors[0].R + EmbeddedResources.GetString(670) + colors[0].G + EmbeddedResources.GetString(670) + colors[0].B;
 			this.colorView2.pColor.BackColor = colors[1];
-			this.colorView2.lbRGB.Text = string.Concat(new object[]
-			{
-				colors[1].R,
-				EmbeddedResources.GetString(670),
-				colors[1].G,
-				EmbeddedResources.GetString(670),
-				colors[1].B
-			});
+			this.colorView2.lbRGB.Text = colors[1].R + EmbeddedResources.GetString(670) + colors[1].G + EmbeddedResources.GetString(670) + colors[1].B;
 			this.colorView3.pColor.BackColor = colors[2];
-			this.colorView3.lbRGB.Text = string.Concat(new object[]
-			{
-				colors[2].R,
-				EmbeddedResources.GetString(670),
-				colors[2].G,
-				EmbeddedResources.GetString(670),
-				colors[2].B
-			});
+			this.colorView3.lbRGB.Text = colors[2].R + EmbeddedResources.GetString(670) + colors[2].G + EmbeddedResources.GetString(670) + colors[2].B;
 		}
 
 		private void frmCheckColor_Load(object sender, EventArgs e)
