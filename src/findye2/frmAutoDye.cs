@@ -8,15 +8,15 @@ namespace findye2
 {
     public partial class frmAutoDye : Form
     {
-        private string[] _valNamArr = new string[7] { EmbeddedResources.GetString(0x27b), EmbeddedResources.GetString(0x280), EmbeddedResources.GetString(0x285), EmbeddedResources.GetString(0x28a), EmbeddedResources.GetString(0x28f), EmbeddedResources.GetString(0x294), EmbeddedResources.GetString(0x299) };
+        private string[] partNames = new string[7] { EmbeddedResources.GetString(0x27b), EmbeddedResources.GetString(0x280), EmbeddedResources.GetString(0x285), EmbeddedResources.GetString(0x28a), EmbeddedResources.GetString(0x28f), EmbeddedResources.GetString(0x294), EmbeddedResources.GetString(0x299) };
         /// <summary>
         /// 当前选择的染色部位
         /// </summary>
-        private PartIndex pt = PartIndex.Upper;
+        private PartIndex part = PartIndex.Upper;
         /// <summary>
         /// 每个部位的点击位置
         /// </summary>
-        private Point[] bxs = new Point[7] { new Point(0x90, 0x51), new Point(0x8e, 0x83), new Point(0x91, 0xb1), new Point(190, 130), new Point(100, 0x7d), new Point(150, 230), new Point(190, 180) };
+        private Point[] partPoints = new Point[7] { new Point(144, 81), new Point(142, 131), new Point(145, 177), new Point(190, 130), new Point(100, 125), new Point(150, 230), new Point(190, 180) };
         private int times = 8;
         private int colorType = 0;
         /// <summary>
@@ -40,8 +40,8 @@ namespace findye2
         }
 
         /// <summary>
-        /// Values index bxs and _valNamArr and are saved as auto_part, so renumbering breaks both
-        /// arrays and stored settings.
+        /// Values index partPoints and partNames and are saved as auto_part, so renumbering breaks
+        /// both arrays and stored settings.
         /// </summary>
         private enum PartIndex
         {

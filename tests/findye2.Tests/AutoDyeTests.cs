@@ -73,7 +73,7 @@ namespace findye2.Tests
 				Settings.Default.PropertyChanged -= count;
 			}
 			Assert.Equal(0, changes);
-			Assert.Equal(3, Convert.ToInt32(Get<object>(form, "pt")));
+			Assert.Equal(3, Convert.ToInt32(Get<object>(form, "part")));
 			RGBInput input = Get<RGBInput>(form, "rgbInput");
 			Assert.Equal(new decimal[] { 10, 20, 30 }, new[] { input.numRed.Value, input.numGreen.Value, input.numBlue.Value });
 			Assert.Equal(40, Get<PictureBox>(form, "pnlDone").Width);
@@ -95,7 +95,7 @@ namespace findye2.Tests
 				Click(Get<PictureBox>(form, pictures[i]));
 				Settings.Default.Reload();
 				Assert.Equal(parts[i], Settings.Default.auto_part);
-				Assert.Equal(parts[i], Convert.ToInt32(Get<object>(form, "pt")));
+				Assert.Equal(parts[i], Convert.ToInt32(Get<object>(form, "part")));
 			}
 			Click(Get<RadioButton>(form, "radOrange"));
 			Click(Get<CheckBox>(form, "cheLimited"));
